@@ -1,0 +1,6 @@
+namespace Assets.Scripts.MenuScripts;
+
+public enum GameState
+{
+    MENU
+}

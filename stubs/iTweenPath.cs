@@ -1,0 +1,10 @@
+// Stand-in for iTween's paths, which the scene fills by name.
+using System.Collections.Generic;
+using UnityEngine;
+
+public class iTweenPath
+{
+    public static Dictionary<string, Vector3[]> paths = new();
+
+    public static Vector3[] GetPath(string requestedName) => paths[requestedName];
+}
