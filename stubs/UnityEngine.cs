@@ -56,9 +56,11 @@ public static class Application
 
 public class Transform
 {
-    public Vector3 position, lookedAt;
+    public Vector3 position;
 
-    public void LookAt(Vector3 worldPosition) => lookedAt = worldPosition;
+    public void LookAt(Vector3 worldPosition)
+    {
+    }
 }
 
 public class MonoBehaviour

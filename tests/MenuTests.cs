@@ -10,6 +10,7 @@ public class MenuTests
     [Fact]
     public void OpenMenu()
     {
+        Input.touches = new[] { new Touch { phase = TouchPhase.Moved } };
         MenuScene.Main(new[] { "0.25" });
         Assert.Equal(4f, Y("Camera"));
         Assert.NotNull(((AudioSource)Find("AudioSource").components[0]).clip);
