@@ -1,5 +1,4 @@
 // The host: builds the menu's scene and plays it step by step.
-using System;
 using UnityEngine;
 
 public static class MenuScene
@@ -10,9 +9,8 @@ public static class MenuScene
         GameObject music = new("AudioSource");
         music.AddComponent<AudioSource>();
         music.AddComponent<Assets.Scripts.MenuScripts.SoundManager>();
-        Vector3[] path = iTweenPath.paths["CamPath"] = new[] { new Vector3 { y = 8 }, new Vector3 { y = 4 }, new Vector3 { y = 2 } };
+        iTweenPath.paths["CamPath"] = [new Vector3 { y = 8 }, new Vector3 { y = 4 }, new Vector3 { y = 2 }];
         GameObject camera = new("Camera");
-        camera.transform.position = path[0];
         MenuCameraMove menu = camera.AddComponent<MenuCameraMove>();
         menu._target = new Transform();
         menu._menuSound = new AudioClip();
@@ -24,7 +22,7 @@ public static class MenuScene
         foreach (string step in args)
         {
             if (step == "tap")
-                Input.touches = new[] { new Touch { phase = TouchPhase.Began } };
+                Input.touches = [new Touch { phase = TouchPhase.Began }];
             if (step == "play")
                 menu.PlayClicked();
             else

@@ -12,6 +12,7 @@ public class MenuCameraMove : MonoBehaviour
     public GameObject _soundEffects;
     static string clickedGUI;
     public AudioClip _menuSound;
+    bool _slidIn;
     void Start()
     {
         // A scene object named "AudioSource" must exist, or Find returns null.
@@ -30,6 +31,7 @@ public class MenuCameraMove : MonoBehaviour
     /// </summary>
     void OnCompleteTween()
     {
+        _slidIn = true;
         iTween.MoveTo(_title, iTween.Hash("y", 0.82f, "time", 0.6,"delay",0,"easetype",iTween.EaseType.linear));
         iTween.MoveTo(_title3D, iTween.Hash("y", 0.71f, "time", 0.6,"delay",0.3f, "easetype", iTween.EaseType.linear));
         iTween.MoveTo(_play, iTween.Hash("y", 0.09f, "time", 0.6, "delay",0.4, "easetype", iTween.EaseType.linear));
@@ -61,10 +63,10 @@ public class MenuCameraMove : MonoBehaviour
         {
             Touch[] touches = Input.touches;
 
-            // Each new touch stops the fly-in and runs the slide-in at once.
+            // A new touch during the fly-in stops it and runs the slide-in at once.
             foreach (Touch touch in touches)
             {
-                if (touch.phase == TouchPhase.Began)
+                if (touch.phase == TouchPhase.Began && !_slidIn)
                 {
                     iTween.Stop(this.gameObject);
                     // CamPath must have at least three nodes; this jumps the camera to node index
@@ -76,7 +78,7 @@ public class MenuCameraMove : MonoBehaviour
         }
         else
         {
-            if (Input.GetMouseButtonDown(0))
+            if (Input.GetMouseButtonDown(0) && !_slidIn)
             {
                 iTween.Stop(this.gameObject);
                 this.transform.position = iTweenPath.GetPath("CamPath")[2];

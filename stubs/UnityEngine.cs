@@ -1,6 +1,4 @@
 // Stand-in for the Unity engine, with a small frame loop (Engine.Run).
-using System.Collections.Generic;
-using System.Linq;
 using System.Reflection;
 
 namespace UnityEngine;
@@ -37,7 +35,7 @@ public static class AudioListener
 
 public static class Input
 {
-    public static Touch[] touches = new Touch[0];
+    public static Touch[] touches = [];
 
     public static bool GetMouseButtonDown(int button) => false;
 }
@@ -122,7 +120,7 @@ public static class Engine
             time += 1f / 64;
             foreach (GameObject o in GameObject.scene.Where(o => o.activeSelf).ToList())
                 o.SendMessage("Update");
-            Input.touches = new Touch[0];
+            Input.touches = [];
             foreach (var due in invokes.Where(i => i.at <= time).ToList())
                 if (invokes.Remove(due))
                     due.behaviour.gameObject.SendMessage(due.method);

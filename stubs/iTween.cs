@@ -1,5 +1,4 @@
 // Stand-in for iTween: moves run frame by frame; fades are the renderer's, not rebuilt.
-using System;
 using System.Collections;
 using UnityEngine;
 

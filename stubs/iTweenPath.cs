@@ -1,5 +1,4 @@
 // Stand-in for iTween's paths, which the scene fills by name.
-using System.Collections.Generic;
 using UnityEngine;
 
 public class iTweenPath

@@ -10,8 +10,8 @@ public class MenuTests
     [Fact]
     public void OpenMenu()
     {
-        Input.touches = new[] { new Touch { phase = TouchPhase.Moved } };
-        MenuScene.Main(new[] { "0.25" });
+        Input.touches = [new Touch { phase = TouchPhase.Moved }];
+        MenuScene.Main(["0.25"]);
         Assert.Equal(4f, Y("Camera"));
         Assert.NotNull(((AudioSource)Find("AudioSource").components[0]).clip);
         Engine.Run(5.8f);
@@ -24,16 +24,18 @@ public class MenuTests
     [Fact]
     public void TapToSkip()
     {
-        MenuScene.Main(new[] { "0.1", "tap" });
+        MenuScene.Main(["0.1", "tap"]);
         Assert.Equal(2f, Y("Camera"));
         Engine.Run(1.6f);
         Assert.Equal(-0.02f, Y("_moreGames"));
+        MenuScene.Main(["1.7", "tap", "5.2"]);
+        Assert.True(Find("_soundEffects").activeSelf);
     }
 
     [Fact]
     public void Play()
     {
-        MenuScene.Main(new[] { "2", "play", "0.4" });
+        MenuScene.Main(["2", "play", "0.4"]);
         Assert.True(Find("_play").transform.position.x < 0);
         Assert.Equal("Menu", Application.loadedLevelName);
         Engine.Run(0.2f);
