@@ -74,8 +74,8 @@ public class MonoBehaviour
 
 public class GameObject
 {
-    internal static List<GameObject> scene = new();
-    internal List<MonoBehaviour> components = new();
+    internal static List<GameObject> scene = [];
+    internal List<MonoBehaviour> components = [];
     public string name;
     public Transform transform = new();
     public bool activeSelf = true;
@@ -110,7 +110,7 @@ public class GameObject
 public static class Engine
 {
     public static float time;
-    internal static List<(float at, MonoBehaviour behaviour, string method)> invokes = new();
+    internal static List<(float at, MonoBehaviour behaviour, string method)> invokes = [];
 
     public static void Run(float seconds)
     {
