@@ -61,10 +61,8 @@ public class MenuCameraMove : MonoBehaviour
         this.transform.LookAt(_target.position);
         if (forMobile)
         {
-            Touch[] touches = Input.touches;
-
             // A new touch during the fly-in stops it and runs the slide-in at once.
-            foreach (Touch touch in touches)
+            foreach (Touch touch in Input.touches)
             {
                 if (touch.phase == TouchPhase.Began && !_slidIn)
                 {
