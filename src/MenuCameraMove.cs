@@ -43,18 +43,18 @@ public class MenuCameraMove : MonoBehaviour
         _soundEffects.SetActive(true);
         // Sound effects loop on for 5 s, off for 1 s, a 6 s cycle; the Invoke strings must match
         // the method names.
-        Invoke("After",5f);
+        Invoke("SoundEffectsOff",5f);
        
     }
-    void After()
+    void SoundEffectsOff()
     {
         _soundEffects.SetActive(false);
-        Invoke("After1",1f);
+        Invoke("SoundEffectsOn",1f);
     }
-    void After1()
+    void SoundEffectsOn()
     {
         _soundEffects.SetActive(true);
-        Invoke("After", 5f);
+        Invoke("SoundEffectsOff", 5f);
     }
     void Update()
     {      
